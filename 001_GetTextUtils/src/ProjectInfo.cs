@@ -46,7 +46,7 @@ namespace GetTextUtils
 		/// </summary>
 		public void Load( string project )
 		{
-			Directory.SetCurrentDirectory( String.Format( @"{0}\{1}", ProjectRoot, Path.GetDirectoryName( project ) ) );
+			Directory.SetCurrentDirectory( Path.Combine( ProjectRoot, Path.GetDirectoryName( project ) ) );
 
 			string projFilename = Path.GetFileName( project );
 			if ( !String.IsNullOrEmpty( projFilename ) && File.Exists( projFilename ) ) {
@@ -92,7 +92,7 @@ namespace GetTextUtils
 					foreach ( XmlAttribute attr in node.Attributes ) {
 						if ( String.Equals( "Include", attr.Name, StringComparison.InvariantCultureIgnoreCase )
 							 && !String.IsNullOrEmpty( attr.Value ) ) {
-							XamlFileList.Add( attr.Value );
+							XamlFileList.Add( attr.Value.Replace( '\\', Path.DirectorySeparatorChar ) );
 							break;
 						}
 					} //foreach( XmlAttribute )
@@ -104,7 +104,7 @@ namespace GetTextUtils
 					foreach ( XmlAttribute attr in node.Attributes ) {
 						if ( String.Equals( "Include", attr.Name, StringComparison.InvariantCultureIgnoreCase )
 							 && !String.IsNullOrEmpty( attr.Value ) ) {
-							XamlFileList.Add( attr.Value );
+							XamlFileList.Add( attr.Value.Replace( '\\', Path.DirectorySeparatorChar ) );
 							break;
 						}
 					} //foreach( XmlAttribute )
@@ -133,10 +133,10 @@ namespace GetTextUtils
 								// Any Include path containing "Designer" counts as a form file,
 								// e.g. Form1.Designer.cs. All other files count as plain code.
 								if ( attr.Value.IndexOf( "Designer", StringComparison.InvariantCultureIgnoreCase ) >= 0 ) {
-									FormFileList.Add( attr.Value );
+									FormFileList.Add( attr.Value.Replace( '\\', Path.DirectorySeparatorChar ) );
 								}
 								else {
-									CodeFileList.Add( attr.Value );
+									CodeFileList.Add( attr.Value.Replace( '\\', Path.DirectorySeparatorChar ) );
 								}
 
 								break;
@@ -158,7 +158,7 @@ namespace GetTextUtils
 		public void Process()
 		{
 			if ( FileLoaded ) {
-				Directory.SetCurrentDirectory( String.Format( @"{0}\{1}", ProjectRoot, Path.GetDirectoryName( ProjectFile ) ) );
+				Directory.SetCurrentDirectory( Path.Combine( ProjectRoot, Path.GetDirectoryName( ProjectFile ) ) );
 
 				if ( XamlFiles.Length > 0 ) {
 					msgidCollector.xaml2po( XamlFiles, Domain, String.Format( "{0}.pot", Domain ) );
@@ -184,7 +184,7 @@ namespace GetTextUtils
 				string potFile = String.Empty;
 				string poFile  = String.Empty;
 
-				Directory.SetCurrentDirectory( String.Format( @"{0}\{1}", ProjectRoot, Path.GetDirectoryName( ProjectFile ) ) );
+				Directory.SetCurrentDirectory( Path.Combine( ProjectRoot, Path.GetDirectoryName( ProjectFile ) ) );
 				potFile = String.Format( "{0}.pot", ProjectDomain );
 				poFile  = String.Format( "{0}_{1}.po", ProjectDomain, locale );
 
@@ -206,7 +206,7 @@ namespace GetTextUtils
 			if ( ( !String.IsNullOrEmpty( locale ) ) && ( FileLoaded ) ) {
 				string poFile = String.Empty;
 
-				Directory.SetCurrentDirectory( String.Format( @"{0}\{1}", ProjectRoot, Path.GetDirectoryName( ProjectFile ) ) );
+				Directory.SetCurrentDirectory( Path.Combine( ProjectRoot, Path.GetDirectoryName( ProjectFile ) ) );
 				poFile = String.Format( "{0}_{1}.po", ProjectDomain, locale );
 
 				if ( File.Exists( poFile ) ) {
@@ -225,7 +225,7 @@ namespace GetTextUtils
 		public void MakeLangDll( string locale )
 		{
 			if ( ( !String.IsNullOrEmpty( locale ) ) && ( FileLoaded ) ) {
-				Directory.SetCurrentDirectory( String.Format( @"{0}\{1}", ProjectRoot, Path.GetDirectoryName( ProjectFile ) ) );
+				Directory.SetCurrentDirectory( Path.Combine( ProjectRoot, Path.GetDirectoryName( ProjectFile ) ) );
 
 				string poFile = String.Format( "{0}_{1}.po", ProjectDomain, locale );
 				string csFile = String.Format( "{0}_{1}.cs", ProjectDomain, locale );
@@ -238,8 +238,8 @@ namespace GetTextUtils
 					}
 
 					msgidCollector.cs2dll( GUIType, csFile, ProjectDomain, locale );
-					msgidCollector.DirectoryCopy( locale, String.Format( @"bin\Debug\{0}", locale ), false, true );
-					msgidCollector.DirectoryCopy( locale, String.Format( @"bin\Release\{0}", locale ), false, true );
+					msgidCollector.DirectoryCopy( locale, Path.Combine( "bin", "Debug", locale ), false, true );
+					msgidCollector.DirectoryCopy( locale, Path.Combine( "bin", "Release", locale ), false, true );
 				}
 			}
 		}
@@ -249,13 +249,13 @@ namespace GetTextUtils
 		public void Patch()
 		{
 			if ( FileLoaded ) {
-				Directory.SetCurrentDirectory( String.Format( @"{0}\{1}", ProjectRoot, Path.GetDirectoryName( ProjectFile ) ) );
+				Directory.SetCurrentDirectory( Path.Combine( ProjectRoot, Path.GetDirectoryName( ProjectFile ) ) );
 
 				// e.g. GUIType "WPF" gives Gettext.WPF.dll, copied from this tool's own folder
 				// into the project folder and overwriting any existing copy.
 				string gettextDll = String.Format( "Gettext.{0}.dll", GUIType );
-				string sourceDll  = String.Format( @"{1}\{0}", gettextDll, AppDomain.CurrentDomain.BaseDirectory );
-				string targetDll  = String.Format( @"{1}\{0}", gettextDll, "." );
+				string sourceDll  = Path.Combine( AppDomain.CurrentDomain.BaseDirectory, gettextDll );
+				string targetDll  = Path.Combine( ".", gettextDll );
 				File.Copy( sourceDll, targetDll, true );
 
 				string projFilename = Path.GetFileName( ProjectFile );
@@ -311,8 +311,8 @@ namespace GetTextUtils
 				} //if( !String.IsNullOrEmpty( projFilename ) && File.Exists( projFilename ) )
 
 				foreach ( string codeFile in CodeFileList ) {
-					// Files under Properties\ are left alone.
-					if ( ( codeFile.IndexOf( @"Properties\", StringComparison.InvariantCultureIgnoreCase ) < 0 ) && File.Exists( codeFile ) ) {
+					// Files under Properties are left alone.
+					if ( ( codeFile.IndexOf( "Properties" + Path.DirectorySeparatorChar, StringComparison.InvariantCultureIgnoreCase ) < 0 ) && File.Exists( codeFile ) ) {
 						string usingLine = String.Format( "using Gettext.{0};", GUIType );
 						List<string> lines = new List<string>();
 						bool bPatched = false;

@@ -62,7 +62,7 @@ namespace GetTextUtils
 							viewProject.RootFolder = SolutionFolder;
 							// Solution folder entries also match and get loaded. Their path is not
 							// a project file, so Load skips them and they stay not loaded.
-							viewProject.csproj = sArray[1].Trim().TrimStart( trimSymbol ).TrimEnd( trimSymbol );
+							viewProject.csproj = sArray[1].Trim().TrimStart( trimSymbol ).TrimEnd( trimSymbol ).Replace( '\\', Path.DirectorySeparatorChar );
 							viewProject.GUID = sArray[2].Trim().TrimStart( trimSymbol ).TrimEnd( trimSymbol );
 							viewProject.GettextPath = GettextPath;
 							viewProject.Load( viewProject.csproj );

@@ -643,9 +643,7 @@ namespace GetTextUtils
 			foreach (string cs in csfiles)
 			{
 				#region 多个文件，使用xgettext工具
-				// The Replace collapses a doubled separator when GettextPath ends with a
-				// backslash.
-				string file_extractor_exe = string.Format("{0}\\bin\\{1}", GettextPath, "xgettext.exe").Replace("\\\\", "\\");
+				string file_extractor_exe = Path.Combine(GettextPath, "bin", "xgettext.exe");
 
 				args.Add("--from-code=UTF-8");
 				args.Add("--language=C#");
@@ -705,7 +703,7 @@ namespace GetTextUtils
 				catalog = "Default";
 			}
 
-			string merge_exe = string.Format("{0}\\bin\\{1}", GettextPath, "msgmerge.exe").Replace("\\\\", "\\");
+			string merge_exe = Path.Combine(GettextPath, "bin", "msgmerge.exe");
 
 			// Rewrites the po file in place and keeps no backup copy.
 			args.Add("--update");
@@ -876,9 +874,9 @@ namespace GetTextUtils
 			args.Add("/target:library");
 			// Relative to the working directory, which is the source file's folder, so the library
 			// lands in a locale subfolder there.
-			args.Add(string.Format("/out:{1}\\{0}.resources.dll", catalog, locale));
+			args.Add(string.Format("/out:{0}", Path.Combine(locale, string.Format("{0}.resources.dll", catalog))));
 			// The base library Gettext.<csType>.dll is expected next to this program.
-			args.Add(string.Format("/reference:{1}\\Gettext.{0}.dll", csType, PathOfExe));
+			args.Add(string.Format("/reference:{0}", Path.Combine(PathOfExe, string.Format("Gettext.{0}.dll", csType))));
 			args.Add("/optimize+");
 			args.Add(cs);
 
@@ -956,8 +954,10 @@ namespace GetTextUtils
 			else
 			{
 				processStartInfo.UseShellExecute = false;
-				processStartInfo.RedirectStandardOutput = true;
-				processStartInfo.RedirectStandardError = true;
+				// Only a process that is waited on has its output read into the log: reading to
+				// the end would hold the caller until the process ends.
+				processStartInfo.RedirectStandardOutput = wait;
+				processStartInfo.RedirectStandardError = wait;
 				processStartInfo.CreateNoWindow = true;
 				processStartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 				processStartInfo.FileName = app;

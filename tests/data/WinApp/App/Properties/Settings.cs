@@ -1,0 +1,6 @@
+namespace Sample.Properties
+{
+	internal sealed partial class Settings
+	{
+	}
+}
