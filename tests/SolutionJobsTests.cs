@@ -83,9 +83,12 @@ public class SolutionJobsTests
 	{
 		string folder;
 		SolutionInfo solution = LoadSample( "WinApp", out folder );
+		string po = Path.Combine( folder, "Sample_zh-CHS.po" );
+		// Nothing is made before Create POT.
+		solution.MakeLangPO( "zh-CHS" );
+		Assert.False( File.Exists( po ) );
 		solution.Process();
 		solution.MakeLangPO( "zh-CHS" );
-		string po = Path.Combine( folder, "Sample_zh-CHS.po" );
 		Assert.Equal( File.ReadAllText( Path.Combine( folder, "Sample.pot" ) ), File.ReadAllText( po ) );
 
 		Translate( po, "Hello", "你好" );
@@ -95,7 +98,7 @@ public class SolutionJobsTests
 		solution.MakeLangPO( "zh-CHS" );
 
 		string merged = File.ReadAllText( po );
-		Assert.Matches( "msgid \"Hello\"\nmsgstr \"你好\"", merged );
+		Assert.Contains( "msgid \"Hello\"\nmsgstr \"你好\"", merged );
 		Assert.Contains( "msgid \"Goodbye\"", merged );
 	}
 
