@@ -311,7 +311,7 @@ namespace GetTextUtils
 				} //if( !String.IsNullOrEmpty( projFilename ) && File.Exists( projFilename ) )
 
 				foreach ( string codeFile in CodeFileList ) {
-					// Files under Properties are left alone.
+					// Files under Properties\ are left alone.
 					if ( ( codeFile.IndexOf( "Properties" + Path.DirectorySeparatorChar, StringComparison.InvariantCultureIgnoreCase ) < 0 ) && File.Exists( codeFile ) ) {
 						string usingLine = String.Format( "using Gettext.{0};", GUIType );
 						List<string> lines = new List<string>();
