@@ -2,8 +2,10 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Resources;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using GetTextUtils;
 using Xunit;
 
@@ -38,6 +40,17 @@ public class SolutionJobsTests
 		File.WriteAllText( po, text.Replace( String.Format( "msgid \"{0}\"\nmsgstr \"\"", msgid ), String.Format( "msgid \"{0}\"\nmsgstr \"{1}\"", msgid, msgstr ) ) );
 	}
 
+	/// <summary>
+	/// Each text has an entry, and a repeated text's references all stay above its msgid.
+	/// </summary>
+	static void AssertPot( string pot, params string[] texts )
+	{
+		foreach ( string text in texts ) {
+			Assert.Contains( String.Format( "msgid \"{0}\"", text ), pot );
+		}
+		Assert.DoesNotMatch( "msgid .*\n(?!msgstr)", pot );
+	}
+
 	[Fact]
 	public void LoadSolutionReadsProjectsDomainsGuiTypeAndFiles()
 	{
@@ -66,16 +79,17 @@ public class SolutionJobsTests
 	{
 		string folder;
 		LoadSample( "WinApp", out folder ).Process();
-		string pot = File.ReadAllText( Path.Combine( folder, "Sample.pot" ) );
-		foreach ( string text in new[] { "Hello", "Says hello", "Sample Window", "Hello, world" } ) {
-			Assert.Contains( String.Format( "msgid \"{0}\"", text ), pot );
-		}
+		AssertPot( File.ReadAllText( Path.Combine( folder, "Sample.pot" ) ), "Hello", "Says hello", "Bye", "Says bye", "Sample Window", "Hello, world" );
+		// The code collector writes the output it is given, also when it does not exist yet.
+		string code = Path.Combine( folder, "Code.pot" );
+		msgidCollector.cs2po( Path.Combine( folder, "Forms", "Main.cs" ), "Sample", code );
+		AssertPot( File.ReadAllText( code ), "Hello, world" );
 
 		LoadSample( "WpfApp", out folder ).Process();
-		pot = File.ReadAllText( Path.Combine( folder, "WpfSample.pot" ) );
-		foreach ( string text in new[] { "Sample Page", "Open", "Welcome", "Sample" } ) {
-			Assert.Contains( String.Format( "msgid \"{0}\"", text ), pot );
-		}
+		AssertPot( File.ReadAllText( Path.Combine( folder, "WpfSample.pot" ) ), "Sample Page", "Open", "Opens a page", "Welcome", "Close", "Press \\\"Open\\\"", "Sample" );
+		// The single-file markup collector finds TextBlock texts under the default namespace.
+		msgidCollector.xaml2po_o( Path.Combine( folder, "Views", "MainWindow.xaml" ) );
+		AssertPot( File.ReadAllText( Path.Combine( folder, "Views", "MainWindow.pot" ) ), "Welcome" );
 	}
 
 	[Fact]
@@ -92,14 +106,26 @@ public class SolutionJobsTests
 		Assert.Equal( File.ReadAllText( Path.Combine( folder, "Sample.pot" ) ), File.ReadAllText( po ) );
 
 		Translate( po, "Hello", "你好" );
+		// Longer than a po line, which Create DLL reads whole.
+		string goodbye = "Goodbye, and thank you for trying this sample window; see you again next time";
 		string designer = Path.Combine( folder, "Forms", "Main.Designer.cs" );
-		File.WriteAllText( designer, File.ReadAllText( designer ).Replace( "this.Text = \"Sample Window\";", "this.Text = \"Sample Window\";\n\t\t\tthis.buttonHello.Text = \"Goodbye\";" ) );
+		File.WriteAllText( designer, File.ReadAllText( designer ).Replace( "this.Text = \"Sample Window\";", "this.Text = \"Sample Window\";\n\t\t\tthis.buttonHello.Text = \"" + goodbye + "\";" ) );
 		solution.Process();
 		solution.MakeLangPO( "zh-CHS" );
 
 		string merged = File.ReadAllText( po );
 		Assert.Contains( "msgid \"Hello\"\nmsgstr \"你好\"", merged );
-		Assert.Contains( "msgid \"Goodbye\"", merged );
+		Assert.Contains( "msgid \"" + goodbye + "\"", merged );
+
+		// msgmerge --verbose writes a dot to standard error for every ten messages, more than the
+		// pipe holds for a large catalog.
+		StringBuilder more = new StringBuilder();
+		for ( int i = 0; i < 700000; i++ ) {
+			more.AppendFormat( "\nmsgid \"Text {0}\"\nmsgstr \"\"\n", i );
+		}
+		File.AppendAllText( Path.Combine( folder, "Sample.pot" ), more.ToString() );
+		Assert.True( Task.Run( () => solution.MakeLangPO( "zh-CHS" ) ).Wait( TimeSpan.FromMinutes( 1 ) ) );
+		Assert.Contains( "msgid \"Text 699999\"", File.ReadAllText( po ) );
 	}
 
 	[Fact]

@@ -267,14 +267,15 @@ namespace GetTextUtils
 
 					Groups = XmlDoc.GetElementsByTagName( "ItemGroup" );
 
-					// Only the first ItemGroup holding References that lacks a Gettext reference
-					// gets one. The break stops after that single insert. If either
-					// Gettext.WinForm or Gettext.WPF is already present, the group counts as done.
+					// Only the first ItemGroup holding References gets a Gettext reference, and
+					// only when the project lacks one. The break stops after that single insert.
+					// If either Gettext.WinForm or Gettext.WPF is already present in any group,
+					// nothing is added.
 					foreach ( XmlElement group in Groups ) {
 						XmlNodeList refNodes = group.GetElementsByTagName( "Reference" );
 						if ( refNodes.Count > 0 ) {
 							bool bFound = false;
-							foreach ( XmlNode refNode in refNodes ) {
+							foreach ( XmlNode refNode in XmlDoc.GetElementsByTagName( "Reference" ) ) {
 								foreach ( XmlAttribute attr in refNode.Attributes ) {
 									if ( String.Equals( "Include", attr.Name, StringComparison.InvariantCultureIgnoreCase )
 										 && !String.IsNullOrEmpty( attr.Value ) ) {
@@ -348,9 +349,9 @@ namespace GetTextUtils
 							} //foreach( string line )
 
 							// The file is written back as UTF-8 with a BOM, as it was read.
-							StreamWriter writer = new StreamWriter( codeFile, false, new UTF8Encoding( true ) );
-							writer.WriteLine( sb );
-							writer.Close();
+							using ( StreamWriter writer = new StreamWriter( codeFile, false, new UTF8Encoding( true ) ) ) {
+								writer.WriteLine( sb );
+							}
 						} //if( !bPatched )
 					}
 				} //foreach( string codeFile )

@@ -5,6 +5,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Linq;
 using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
@@ -203,6 +204,28 @@ namespace GetTextUtils
 		}
 
 		/// <summary>
+		/// Escapes backslashes, quotes and line breaks of markup text for a po string.
+		/// </summary>
+		static string EscapePo(string text)
+		{
+			return text.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n");
+		}
+
+		/// <summary>
+		/// Moves every stored msgid index at or after a line inserted at index down by one.
+		/// </summary>
+		static void ShiftIndices(Dictionary<string, int> indices, int index)
+		{
+			foreach (string key in indices.Keys.ToList())
+			{
+				if (indices[key] >= index)
+				{
+					indices[key]++;
+				}
+			}
+		}
+
+		/// <summary>
 		/// 提取xaml文件
 		/// </summary>
 		public static string xaml2po_o(string xaml, string catalog = null)
@@ -227,7 +250,7 @@ namespace GetTextUtils
 				}
 				// The sign comes from the offset's text form, and hours and minutes are padded to
 				// two digits. For example, an offset of 8 hours gives +0800 after the time.
-				string dateString = string.Format("{0:yyyy-MM-dd HH:mm}{3}{1:00}{2:00}", datetime, offset.Hours, offset.Minutes, signedDiffTime);
+				string dateString = string.Format("{0:yyyy-MM-dd HH:mm}{3}{1:00}{2:00}", datetime, Math.Abs(offset.Hours), Math.Abs(offset.Minutes), signedDiffTime);
 
 				StringBuilder sb = new StringBuilder();
 
@@ -243,14 +266,14 @@ namespace GetTextUtils
 				{
 					foreach (string a in xaml_inner_tran)
 					{
-						if (string.Equals(a, e.Name.ToString(), StringComparison.InvariantCultureIgnoreCase))
+						if (string.Equals(a, e.Name.LocalName, StringComparison.InvariantCultureIgnoreCase))
 						{
 							// Elements with no text produce no entry.
 							if (string.IsNullOrEmpty(e.Value))
 							{ break; }
 
 							sb.AppendLine(string.Format("\n#: {0}: node -> {1}", xaml, e.Name));
-							sb.AppendLine(string.Format("msgid \"{0}\"", e.Value));
+							sb.AppendLine(string.Format("msgid \"{0}\"", EscapePo(e.Value)));
 							sb.AppendLine("msgstr \"\"");
 
 							break;
@@ -267,7 +290,7 @@ namespace GetTextUtils
 								{ break; }
 
 								sb.AppendLine(string.Format("\n#: {0}: node -> {1}", xaml, attr.Name));
-								sb.AppendLine(string.Format("msgid \"{0}\"", attr.Value));
+								sb.AppendLine(string.Format("msgid \"{0}\"", EscapePo(attr.Value)));
 								sb.AppendLine("msgstr \"\"");
 
 								break;
@@ -278,7 +301,7 @@ namespace GetTextUtils
 
 				{
 					string dir = Path.GetDirectoryName(xaml);
-					StreamWriter file = new StreamWriter(string.Format("{0}\\{1}.pot", dir, catalog), false, new UTF8Encoding(true));
+					StreamWriter file = new StreamWriter(Path.Combine(dir, string.Format("{0}.pot", catalog)), false, new UTF8Encoding(true));
 					file.WriteLine(sb);
 					file.Close();
 				}
@@ -317,7 +340,7 @@ namespace GetTextUtils
 			{
 				signedDiffTime = "-";
 			}
-			string dateString = string.Format("{0:yyyy-MM-dd HH:mm}{3}{1:00}{2:00}", datetime, offset.Hours, offset.Minutes, signedDiffTime);
+			string dateString = string.Format("{0:yyyy-MM-dd HH:mm}{3}{1:00}{2:00}", datetime, Math.Abs(offset.Hours), Math.Abs(offset.Minutes), signedDiffTime);
 
 			List<string> lines = new List<string>();
 
@@ -372,16 +395,16 @@ namespace GetTextUtils
 									int value = -1;
 									CheckIfExistMsgidWithIndex.TryGetValue(e.Value, out value);
 									// A repeated msgid gets one more reference line inserted just
-									// above its msgid. The msgid moves down by one, so the stored
-									// index is bumped.
+									// above its msgid. That msgid and every later one move down by
+									// one, so their stored indices are bumped.
 									lines.Insert(value, string.Format("#: {0}:{1} -> {2}", xaml, lineno, parentName));
-									CheckIfExistMsgidWithIndex[e.Value] = value + 1;
+									ShiftIndices(CheckIfExistMsgidWithIndex, value);
 									break;
 								}
 
 								lines.Add("");
 								lines.Add(string.Format("#: {0}:{1} -> {2}", xaml, lineno, parentName));
-								lines.Add(string.Format("msgid \"{0}\"", e.Value));
+								lines.Add(string.Format("msgid \"{0}\"", EscapePo(e.Value)));
 								lines.Add("msgstr \"\"");
 								// The stored index points at the msgid line, four lines into the
 								// block: blank, reference, msgid, msgstr.
@@ -407,13 +430,13 @@ namespace GetTextUtils
 										int value = -1;
 										CheckIfExistMsgidWithIndex.TryGetValue(attr.Value, out value);
 										lines.Insert(value, string.Format("#: {0}:{1} -> {2}.{3}", xaml, lineno, parentName, attr.Name));
-										CheckIfExistMsgidWithIndex[attr.Value] = value + 1;
+										ShiftIndices(CheckIfExistMsgidWithIndex, value);
 										break;
 									}
 
 									lines.Add("");
 									lines.Add(string.Format("#: {0}:{1} -> {2}.{3}", xaml, lineno, parentName, attr.Name));
-									lines.Add(string.Format("msgid \"{0}\"", attr.Value));
+									lines.Add(string.Format("msgid \"{0}\"", EscapePo(attr.Value)));
 									lines.Add("msgstr \"\"");
 									CheckIfExistMsgidWithIndex.Add(attr.Value, lines.Count - 2);
 
@@ -485,7 +508,7 @@ namespace GetTextUtils
 			{
 				signedDiffTime = "-";
 			}
-			string dateString = string.Format("{0:yyyy-MM-dd HH:mm}{3}{1:00}{2:00}", datetime, offset.Hours, offset.Minutes, signedDiffTime);
+			string dateString = string.Format("{0:yyyy-MM-dd HH:mm}{3}{1:00}{2:00}", datetime, Math.Abs(offset.Hours), Math.Abs(offset.Minutes), signedDiffTime);
 
 			List<string> lines = new List<string>();
 
@@ -545,7 +568,7 @@ namespace GetTextUtils
 									int index = -1;
 									CheckIfExistMsgidWithIndex.TryGetValue(value, out index);
 									lines.Insert(index, string.Format("#: {0}:{1}", cs, lineno));
-									CheckIfExistMsgidWithIndex[value] = index + 1;
+									ShiftIndices(CheckIfExistMsgidWithIndex, index);
 									break;
 								}
 
@@ -571,7 +594,7 @@ namespace GetTextUtils
 									int index = -1;
 									CheckIfExistMsgidWithIndex.TryGetValue(value, out index);
 									lines.Insert(index, string.Format("#: {0}:{1}", cs, lineno));
-									CheckIfExistMsgidWithIndex[value] = index + 1;
+									ShiftIndices(CheckIfExistMsgidWithIndex, index);
 									break;
 								}
 
@@ -668,7 +691,7 @@ namespace GetTextUtils
 				}
 				else
 				{
-					args.Add(string.Format("--output={0}.pot", catalog));
+					args.Add(string.Format("--output={0}", string.IsNullOrEmpty(output) ? string.Format("{0}.pot", catalog) : output));
 					args.Add(string.Format("--default-domain={0}", catalog));
 				}
 
@@ -709,6 +732,8 @@ namespace GetTextUtils
 			args.Add("--update");
 			args.Add("--backup=off");
 			args.Add("--verbose");
+			// Long entries stay on one line, as po2cs reads them.
+			args.Add("--no-wrap");
 			if (string.Compare(GettextVersion, "0.17") >= 0)
 			{
 				// Only for version 0.17 and later: keeps the previous msgid on fuzzy entries.
@@ -967,16 +992,17 @@ namespace GetTextUtils
 			var process = Process.Start(processStartInfo);
 			if (!processStartInfo.UseShellExecute)
 			{
+				// Standard error is read alongside while standard output is read to the end, so
+				// neither pipe fills and holds the process. Both are sent to the log.
+				Task<string> error = processStartInfo.RedirectStandardError ? process.StandardError.ReadToEndAsync() : null;
 				if (processStartInfo.RedirectStandardOutput)
 				{
-					// Standard output is read to the end before standard error. Both are sent to
-					// the log.
 					string output = process.StandardOutput.ReadToEnd();
 					Log(output);
 				}
 				if (processStartInfo.RedirectStandardError)
 				{
-					string err = process.StandardError.ReadToEnd();
+					string err = error.Result;
 					Log(err);
 				}
 			}
@@ -988,6 +1014,11 @@ namespace GetTextUtils
 				process.WaitForExit();
 				while (!(process.HasExited)) ;
 				exitCode = process.ExitCode;
+				process.Close();
+			}
+			else if (process != null)
+			{
+				// Releases the handle only; the process runs on.
 				process.Close();
 			}
 			return exitCode;
