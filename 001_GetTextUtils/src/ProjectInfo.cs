@@ -268,9 +268,9 @@ namespace GetTextUtils
 					Groups = XmlDoc.GetElementsByTagName( "ItemGroup" );
 
 					// Only the first ItemGroup holding References gets a Gettext reference, and
-					// only when the project lacks one. The break stops after that single insert.
-					// If either Gettext.WinForm or Gettext.WPF is already present in any group,
-					// nothing is added.
+					// only when the project lacks one. The break stops at that group, so the
+					// project is searched once. If either Gettext.WinForm or Gettext.WPF is
+					// already present in any group, nothing is added.
 					foreach ( XmlElement group in Groups ) {
 						XmlNodeList refNodes = group.GetElementsByTagName( "Reference" );
 						if ( refNodes.Count > 0 ) {
@@ -302,8 +302,8 @@ namespace GetTextUtils
 								hintElement.InnerText = String.Format( @".\Gettext.{0}.dll", GUIType );
 								refElement.AppendChild( hintElement );
 								group.AppendChild( refElement );
-								break;
 							}
+							break;
 						} //if( refNodes.Count > 0 )
 					} //foreach( XmlElement group )
 
