@@ -174,14 +174,7 @@ namespace GetTextUtils
 			List<string> locales = new List<string>();
 			foreach (var ci in CultureInfo.GetCultures(CultureTypes.AllCultures))
 			{
-				try
-				{
-					string cultureName;
-					cultureName = CultureInfo.CreateSpecificCulture(ci.Name).Name;
-				}
-				catch
-				{ }
-				locales.Add(string.Format("{0}", ci.Name));
+				locales.Add(ci.Name);
 			}
 
 			locales.Sort();
@@ -241,7 +234,7 @@ namespace GetTextUtils
 
 				#region 一个文件，带换行/重复的msgid不合并
 				DateTime datetime = DateTime.Now;
-				TimeZone zone = System.TimeZone.CurrentTimeZone;
+				TimeZone zone = TimeZone.CurrentTimeZone;
 				TimeSpan offset = zone.GetUtcOffset(datetime);
 				string signedDiffTime = "+";
 				if (offset.ToString().StartsWith("-"))
@@ -315,9 +308,7 @@ namespace GetTextUtils
 		/// </summary>
 		public static string xaml2po(string xaml, string catalog = null, string output = null)
 		{
-			List<string> list = new List<string>();
-			list.Add(xaml);
-			return xaml2po(list.ToArray(), catalog, output);
+			return xaml2po(new string[] { xaml }, catalog, output);
 		}
 
 		/// <summary>
@@ -333,7 +324,7 @@ namespace GetTextUtils
 
 			#region 多个文件，带换行/重复的msgid合并引用
 			DateTime datetime = DateTime.Now;
-			TimeZone zone = System.TimeZone.CurrentTimeZone;
+			TimeZone zone = TimeZone.CurrentTimeZone;
 			TimeSpan offset = zone.GetUtcOffset(datetime);
 			string signedDiffTime = "+";
 			if (offset.ToString().StartsWith("-"))
@@ -372,7 +363,7 @@ namespace GetTextUtils
 							// The element's Name attribute, matched by local name so x:Name also
 							// counts, labels the reference. Otherwise the element's tag name is
 							// used.
-							if (string.Equals("Name", attr.Name.LocalName.ToString(), StringComparison.InvariantCultureIgnoreCase))
+							if (string.Equals("Name", attr.Name.LocalName, StringComparison.InvariantCultureIgnoreCase))
 							{
 								parentName = attr.Value;
 							}
@@ -468,7 +459,7 @@ namespace GetTextUtils
 			}
 			else
 			{
-				string pot = string.Format("{0}", output);
+				string pot = output;
 				StreamWriter file = new StreamWriter(pot, false, new UTF8Encoding(false));
 				file.WriteLine(sb);
 				file.Close();
@@ -483,9 +474,7 @@ namespace GetTextUtils
 		/// </summary>
 		public static string form2po(string cs, string catalog = null, string output = null)
 		{
-			List<string> list = new List<string>();
-			list.Add(cs);
-			return form2po(list.ToArray(), catalog, output);
+			return form2po(new string[] { cs }, catalog, output);
 		}
 
 		/// <summary>
@@ -493,7 +482,6 @@ namespace GetTextUtils
 		/// </summary>
 		public static string form2po(string[] csfiles, string catalog = null, string output = null)
 		{
-			string PathOfExe = AppDomain.CurrentDomain.BaseDirectory;
 			if (string.IsNullOrEmpty(catalog))
 			{
 				catalog = "Default";
@@ -501,7 +489,7 @@ namespace GetTextUtils
 
 			#region 多个文件，带换行/重复的msgid合并引用
 			DateTime datetime = DateTime.Now;
-			TimeZone zone = System.TimeZone.CurrentTimeZone;
+			TimeZone zone = TimeZone.CurrentTimeZone;
 			TimeSpan offset = zone.GetUtcOffset(datetime);
 			string signedDiffTime = "+";
 			if (offset.ToString().StartsWith("-"))
@@ -542,7 +530,7 @@ namespace GetTextUtils
 							// its own pattern. Other tags are matched as ".Tag = ".
 							if (string.Equals("SetToolTip", tag, StringComparison.InvariantCultureIgnoreCase))
 							{
-								string findme = string.Format(".SetToolTip(");
+								string findme = ".SetToolTip(";
 								int i = line.IndexOf(findme, StringComparison.InvariantCultureIgnoreCase);
 								if (i < 0)
 								{
@@ -632,7 +620,7 @@ namespace GetTextUtils
 			}
 			else
 			{
-				string pot = string.Format("{0}", output);
+				string pot = output;
 				StreamWriter file = new StreamWriter(pot, false, new UTF8Encoding(false));
 				file.WriteLine(sb);
 				file.Close();
@@ -647,9 +635,7 @@ namespace GetTextUtils
 		/// </summary>
 		public static string cs2po(string cs, string catalog = null, string output = null)
 		{
-			List<string> list = new List<string>();
-			list.Add(cs);
-			return cs2po(list.ToArray(), catalog, output);
+			return cs2po(new string[] { cs }, catalog, output);
 		}
 
 		/// <summary>
@@ -770,7 +756,7 @@ namespace GetTextUtils
 
 			// When no editor is set, ShellCall opens the po file with the shell's associated
 			// program.
-			string edit_exe = string.Format("{0}", poEditor);
+			string edit_exe = poEditor;
 
 			args.Add(po);
 
@@ -873,7 +859,7 @@ namespace GetTextUtils
 			}
 			else
 			{
-				string file_cs_output = string.Format("{0}", output);
+				string file_cs_output = output;
 				StreamWriter cs_writer = new StreamWriter(file_cs_output, false, new UTF8Encoding(false));
 				cs_writer.WriteLine(cs_sb);
 				cs_writer.Close();
@@ -997,13 +983,11 @@ namespace GetTextUtils
 				Task<string> error = processStartInfo.RedirectStandardError ? process.StandardError.ReadToEndAsync() : null;
 				if (processStartInfo.RedirectStandardOutput)
 				{
-					string output = process.StandardOutput.ReadToEnd();
-					Log(output);
+					Log(process.StandardOutput.ReadToEnd());
 				}
 				if (processStartInfo.RedirectStandardError)
 				{
-					string err = error.Result;
-					Log(err);
+					Log(error.Result);
 				}
 			}
 
@@ -1012,7 +996,6 @@ namespace GetTextUtils
 				// The exit code is only read after the process ends. Without waiting, 0 is
 				// returned.
 				process.WaitForExit();
-				while (!(process.HasExited)) ;
 				exitCode = process.ExitCode;
 				process.Close();
 			}
