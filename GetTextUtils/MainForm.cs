@@ -14,7 +14,7 @@ namespace GetTextUtils
 		public MainForm()
 		{
 			InitializeComponent();
-			I18N i10n = new I18N( "GetTextUtils", this );
+			new I18N( "GetTextUtils", this );
 
 			msgidCollector.AppLog = textLog;
 			comboLocale.Items.AddRange( msgidCollector.SystemLocales() );

@@ -44,11 +44,11 @@ namespace GetTextUtils
 		/// relative file names depend on that. A missing or unnamed file is ignored and Loaded is
 		/// left unchanged.
 		/// </summary>
-		public void Load( string project )
+		public void Load( string projectFile )
 		{
-			Directory.SetCurrentDirectory( Path.Combine( ProjectRoot, Path.GetDirectoryName( project ) ) );
+			Directory.SetCurrentDirectory( Path.Combine( ProjectRoot, Path.GetDirectoryName( projectFile ) ) );
 
-			string projFilename = Path.GetFileName( project );
+			string projFilename = Path.GetFileName( projectFile );
 			if ( !String.IsNullOrEmpty( projFilename ) && File.Exists( projFilename ) ) {
 				XamlFileList.Clear();
 				FormFileList.Clear();

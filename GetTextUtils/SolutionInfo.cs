@@ -29,17 +29,17 @@ namespace GetTextUtils
 
 		#region public void Load( string solutionFile )
 		/// <summary>
-		/// The solution folder is fixed on the first call, and later calls resolve Solution against
-		/// it. Projects load relative to it, in file order.
+		/// The solution folder is fixed on the first call, and later calls resolve solutionFile
+		/// against it. Projects load relative to it, in file order.
 		/// </summary>
-		public void Load( string Solution )
+		public void Load( string solutionFile )
 		{
 			if ( String.IsNullOrEmpty( SolutionFolder ) ) {
-				SolutionFolder = Path.GetDirectoryName( Path.GetFullPath( Solution ) );
+				SolutionFolder = Path.GetDirectoryName( Path.GetFullPath( solutionFile ) );
 			}
 
 			Directory.SetCurrentDirectory( SolutionFolder );
-			string slnFilename = Path.GetFileName( Solution );
+			string slnFilename = Path.GetFileName( solutionFile );
 
 			if ( File.Exists( slnFilename ) ) {
 				ProjectList.Clear();
